@@ -1,24 +1,11 @@
-// Plays Unity's part for the main menu: builds the scene, runs Start, then for each argument clicks that button and runs one frame of Update.
+// Plays Unity's part for the main menu: loads the scene, then for each argument clicks that button and runs one frame of Update.
 using System;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
-var menu = new MainUtill
-{
-    AS = new AudioSource(),
-    ACC = new[] { new AudioClip { name = "Click" }, new AudioClip { name = "Buy" } },
-    BlackScreen = new GameObject("BlackScreen"),
-    Setting = new GameObject("Setting"),
-    Exit = new GameObject("Exit"),
-};
+var menu = MenuScene.Load();
 var panels = new[] { menu.BlackScreen, menu.Setting, menu.Exit };
-foreach (var panel in panels) panel.SetActive(false);
-
-const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
-typeof(MainUtill).GetMethod("Start", Hidden).Invoke(menu, null);
-var update = typeof(MainUtill).GetMethod("Update", Hidden);
-
 foreach (var arg in args)
 {
     var parts = arg.Split(':');
@@ -33,7 +20,30 @@ foreach (var arg in args)
     }
     else
         button.Invoke(menu, target == null ? null : new object[] { target });
-    update.Invoke(menu, null);
+    MenuScene.Call(menu, "Update");
     Console.WriteLine(arg + ": " + string.Join(", ", panels.Select(panel => panel.name + (panel.activeSelf ? " shown" : " hidden")))
         + ", clip " + (menu.AS.clip?.name ?? "none"));
+}
+
+public static class MenuScene
+{
+    // The menu scene as Unity loads it: the script with its sounds and its panels, hidden, after Unity's call of Start.
+    public static MainUtill Load()
+    {
+        var menu = new MainUtill
+        {
+            AS = new AudioSource(),
+            ACC = new[] { new AudioClip { name = "Click" }, new AudioClip { name = "Buy" } },
+            BlackScreen = new GameObject("BlackScreen"),
+            Setting = new GameObject("Setting"),
+            Exit = new GameObject("Exit"),
+        };
+        foreach (var panel in new[] { menu.BlackScreen, menu.Setting, menu.Exit }) panel.SetActive(false);
+        Call(menu, "Start");
+        return menu;
+    }
+
+    // Start and Update are private, as Unity's messages are: Unity finds them by name.
+    public static void Call(MainUtill menu, string name) =>
+        typeof(MainUtill).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, null);
 }

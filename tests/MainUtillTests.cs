@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -10,31 +9,12 @@ public class MainUtillTests
     // Each run starts as a first run: no values saved yet.
     static MainUtillTests() => File.Delete("PlayerPrefs.txt");
 
-    static void Call(MainUtill menu, string name) =>
-        typeof(MainUtill).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, null);
-
-    // The menu scene as the example builds it, panels hidden, after Unity's call of Start.
-    static MainUtill Menu()
-    {
-        var menu = new MainUtill
-        {
-            AS = new AudioSource(),
-            ACC = new[] { new AudioClip { name = "Click" }, new AudioClip { name = "Buy" } },
-            BlackScreen = new GameObject("BlackScreen"),
-            Setting = new GameObject("Setting"),
-            Exit = new GameObject("Exit"),
-        };
-        foreach (var panel in new[] { menu.BlackScreen, menu.Setting, menu.Exit }) panel.SetActive(false);
-        Call(menu, "Start");
-        return menu;
-    }
-
     [Fact]
     public void StartSavesAbsentKeysAsZeroKeepsSavedOnesAndUnlocksTheFirstVehicleAndHorse()
     {
         PlayerPrefs.SetInt("PlayerCoins", 500);
         PlayerPrefs.SetInt("V1L", 0);
-        Menu();
+        MenuScene.Load();
         Assert.Equal(500, PlayerPrefs.GetInt("PlayerCoins"));
         Assert.Equal(1, PlayerPrefs.GetInt("V1L"));
         Assert.Equal(1, PlayerPrefs.GetInt("H0L"));
@@ -51,7 +31,7 @@ public class MainUtillTests
     [Fact]
     public void ButtonsShowTheirPanelsAndEnableOrDisableTheOneHandedIn()
     {
-        var menu = Menu();
+        var menu = MenuScene.Load();
         menu.OnClickSetting();
         Assert.True(menu.Setting.activeSelf);
         Assert.False(menu.Exit.activeSelf);
@@ -66,15 +46,15 @@ public class MainUtillTests
     [Fact]
     public void ClickSoundPlaysAtOnceAndBuySoundOnTheUpdateAfterTheFlagIsSet()
     {
-        var menu = Menu();
+        var menu = MenuScene.Load();
         menu.OnBtnClickSound();
         Assert.Same(menu.ACC[0], menu.AS.clip);
         Assert.True(menu.AS.isPlaying);
-        Call(menu, "Update");
+        MenuScene.Call(menu, "Update");
         Assert.Same(menu.ACC[0], menu.AS.clip);
         menu.AS = new AudioSource();
         MainUtill.PlayBuySound = true;
-        Call(menu, "Update");
+        MenuScene.Call(menu, "Update");
         Assert.Same(menu.ACC[1], menu.AS.clip);
         Assert.True(menu.AS.isPlaying);
         Assert.False(MainUtill.PlayBuySound);
@@ -85,7 +65,7 @@ public class MainUtillTests
     {
         var output = new StringWriter();
         Console.SetOut(output);
-        var menu = Menu();
+        var menu = MenuScene.Load();
         menu.OnClickMoreGames();
         menu.OnClickRatesUs();
         menu.OnClickYes();

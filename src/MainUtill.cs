@@ -1,8 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
-using System.Xml.Serialization;
-
-using UnityEngine.UI;
 
 public class MainUtill : MonoBehaviour {
 

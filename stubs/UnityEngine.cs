@@ -4,9 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
-namespace UnityEngine.SceneManagement { }
-namespace UnityEngine.UI { }
-
 namespace UnityEngine
 {
     public class MonoBehaviour { }

@@ -208,7 +208,7 @@ public class MainUtill : MonoBehaviour {
     void Update()
     {
 
-        if (PlayBuySound==true)
+        if (PlayBuySound)
         {
             PlayBuySound = false;
             OnBuySound();

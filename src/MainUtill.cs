@@ -45,14 +45,7 @@ public class MainUtill : MonoBehaviour {
             PlayerPrefs.SetInt("ML", 0);
         }
 
-        if (PlayerPrefs.HasKey("V1L"))
-        {
-            PlayerPrefs.SetInt("V1L", 1);
-        }
-        else
-        {
-            PlayerPrefs.SetInt("V1L", 1);
-        }
+        PlayerPrefs.SetInt("V1L", 1);
         if (PlayerPrefs.HasKey("V2L"))
         { }
         else
@@ -114,14 +107,7 @@ public class MainUtill : MonoBehaviour {
             PlayerPrefs.SetInt("V11L", 0);
         }
 
-        if (PlayerPrefs.HasKey("H0L"))
-        {
-            PlayerPrefs.SetInt("H0L", 1);
-        }
-        else
-        {
-            PlayerPrefs.SetInt("H0L", 1);
-        }
+        PlayerPrefs.SetInt("H0L", 1);
         if (PlayerPrefs.HasKey("H1L"))
         { }
         else
